@@ -1,0 +1,25 @@
+using System;
+using System.Web;
+using RALTAFEN.ProductPages;
+
+namespace RALTAFEN.ProductPages
+{
+    public class _ProductList : System.Web.UI.Page
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            Response.Write("ProductList.aspx");
+        }
+
+        private void InitializeComponent()
+        {
+            this.Load += new EventHandler(Page_Load);
+        }
+
+        protected override void OnInit(EventArgs e)
+        {
+            InitializeComponent();
+            base.OnInit(e);
+        }
+    }
+}
