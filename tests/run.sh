@@ -28,7 +28,7 @@ check "Decrypt of non-Base64" "The input is not a valid Base-64 string as it con
 configured=$(sed -n 's/.*key="YXCookieName" value="\([^"]*\)".*/\1/p' Web.config)
 cookie=$(printf %s "$configured" | md5sum | cut -c1-32 | tr a-f A-F)
 check "GetCookieName" "$cookie" "$(cms GetCookieName '')"
-read -r status location set_cookie < <(cms LoginOut '' -o /dev/null -w '%{http_code} %header{location} %header{set-cookie}')
+IFS='|' read -r status location set_cookie < <(cms LoginOut '' -o /dev/null -w '%{http_code}|%header{location}|%header{set-cookie}')
 check "LoginOut redirect" "302 /Default.aspx" "$status $location"
 expired=$([ "$(date -d "${set_cookie##*expires=}" +%s)" -le "$(date +%s)" ] && echo expired)
 check "LoginOut expired cookie" "$cookie= expired" "${set_cookie%%;*} $expired"
