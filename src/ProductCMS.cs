@@ -38,7 +38,7 @@ namespace RALTAFEN.ProductPages {
 
       /// <param name="strText">要解密的字符串</param>
 
-      /// <returns>解密后的字符串</returns>
+      /// <returns>解密后的字符串，无法解密时为 null</returns>
 
       public static string Decrypt(string strText) 
         {
@@ -59,9 +59,9 @@ namespace RALTAFEN.ProductPages {
                 Encoding encoding = Encoding.UTF8;
                 return encoding.GetString(ms.ToArray());
             }
-            catch (Exception error)
+            catch (Exception)
             {
-                return error.Message.ToString(); ;
+                return null;
             }
         }
       /// <summary>

@@ -24,7 +24,7 @@ check "product page" ShowProduct.aspx "$(curl -s $url/ShowProduct.aspx)"
 text='产品 Größe 1+1/2=ok'
 check "Encrypt of hello" tBVivRHcJvE= "$(cms Encrypt hello)"
 check "Decrypt(Encrypt(text))" "$text" "$(cms Decrypt "$(cms Encrypt "$text")")"
-check "Decrypt of non-Base64" "The input is not a valid Base-64 string as it contains a non-base 64 character, more than two padding characters, or an illegal character among the padding characters." "$(cms Decrypt 'not base64!')"
+check "Decrypt of non-Base64 gives no text" "" "$(cms Decrypt 'not base64!')"
 configured=$(sed -n 's/.*key="YXCookieName" value="\([^"]*\)".*/\1/p' Web.config)
 cookie=$(printf %s "$configured" | md5sum | cut -c1-32 | tr a-f A-F)
 check "GetCookieName" "$cookie" "$(cms GetCookieName '')"
