@@ -42,9 +42,9 @@ namespace RALTAFEN.ProductPages {
 
       public static string Decrypt(string strText) 
         {
-            byte[] key = { 1, 2, 3, 4, 5, 6, 7, 8 };
+            byte[] iv = { 1, 2, 3, 4, 5, 6, 7, 8 };
 
-            byte[] toEncryptArray = { 8, 7, 6, 5, 4, 3, 2, 1 }; 
+            byte[] key = { 8, 7, 6, 5, 4, 3, 2, 1 }; 
             
             byte[] inputByteArray = new byte[strText.Length];
 
@@ -53,7 +53,7 @@ namespace RALTAFEN.ProductPages {
                 DESCryptoServiceProvider des = new DESCryptoServiceProvider();
                 inputByteArray = Convert.FromBase64String(strText);
                 MemoryStream ms = new MemoryStream();
-                CryptoStream cs = new CryptoStream(ms, des.CreateDecryptor(toEncryptArray, key), CryptoStreamMode.Write);
+                CryptoStream cs = new CryptoStream(ms, des.CreateDecryptor(key, iv), CryptoStreamMode.Write);
                 cs.Write(inputByteArray, 0, inputByteArray.Length);
                 cs.FlushFinalBlock();
                 Encoding encoding = Encoding.UTF8;
@@ -77,16 +77,16 @@ namespace RALTAFEN.ProductPages {
       public static string Encrypt(string strText)
 
       {
-          byte[] key = { 1, 2, 3, 4, 5, 6, 7, 8 };
+          byte[] iv = { 1, 2, 3, 4, 5, 6, 7, 8 };
 
-          byte[] toEncryptArray = { 8, 7, 6, 5, 4, 3, 2, 1 };            
+          byte[] key = { 8, 7, 6, 5, 4, 3, 2, 1 };            
         
           try
           {
                 DESCryptoServiceProvider des = new DESCryptoServiceProvider();
                 byte[] inputByteArray = Encoding.UTF8.GetBytes(strText);
                 MemoryStream ms = new MemoryStream();
-                CryptoStream cs = new CryptoStream(ms, des.CreateEncryptor(toEncryptArray, key), CryptoStreamMode.Write);
+                CryptoStream cs = new CryptoStream(ms, des.CreateEncryptor(key, iv), CryptoStreamMode.Write);
                 cs.Write(inputByteArray, 0, inputByteArray.Length);
                 cs.FlushFinalBlock();
               return Convert.ToBase64String(ms.ToArray());
