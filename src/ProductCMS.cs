@@ -18,12 +18,9 @@ namespace RALTAFEN.ProductPages {
       public static string GetCookieName()
       {
             
-            string rolekey=System.Configuration.ConfigurationSettings.AppSettings["YXCookieName"];
+            string cookieNameSetting=System.Configuration.ConfigurationSettings.AppSettings["YXCookieName"];
 
-            string PasswordmD5 = FormsAuthentication.HashPasswordForStoringInConfigFile(rolekey, "md5");
-            
-
-            return PasswordmD5;
+            return FormsAuthentication.HashPasswordForStoringInConfigFile(cookieNameSetting, "md5");
 
       }
     
