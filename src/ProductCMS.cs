@@ -53,8 +53,7 @@ namespace RALTAFEN.ProductPages {
                 CryptoStream cs = new CryptoStream(ms, des.CreateDecryptor(key, iv), CryptoStreamMode.Write);
                 cs.Write(inputByteArray, 0, inputByteArray.Length);
                 cs.FlushFinalBlock();
-                Encoding encoding = Encoding.UTF8;
-                return encoding.GetString(ms.ToArray());
+                return Encoding.UTF8.GetString(ms.ToArray());
             }
             catch (Exception)
             {
@@ -91,7 +90,7 @@ namespace RALTAFEN.ProductPages {
           catch (Exception error)
           {
 
-              return error.Message.ToString();
+              return error.Message;
 
           }
 
